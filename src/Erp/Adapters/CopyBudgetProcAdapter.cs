@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Epicor.ServiceModel.Channels;
 using Ice.Contracts;
 using Erp.Contracts;
-using Erp.Lib;
 using Erp.Proc;
 using Erp.Proxy.Proc;
 using Erp.BO;

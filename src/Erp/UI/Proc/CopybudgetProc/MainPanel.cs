@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Epicor.Data;
 using Ice.Lib.Framework;
 using Ice.Core;
 using Ice.UI.FormFunctions;

@@ -10,7 +10,6 @@ using Ice.Lib.Framework;
 using Infragistics.Win.UltraWinToolbars;
 using Ice.Lib.Searches;
 using Erp.BO;
-using Ice.Lib.ExtendedProps;
 
 
 namespace Erp.UI.Proc.CopybudgetProc
