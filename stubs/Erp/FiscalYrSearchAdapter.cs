@@ -44,7 +44,7 @@ namespace Erp.Adapters
         {
             FiscalYrSearchList = new FiscalYrListDataSet();
             DataView years = new DataView(session.LoadData().Tables["FiscalYr"], options.PreLoadSearchFilter, "FiscalYear, FiscalYearSuffix", DataViewRowState.CurrentRows);
-            using (Form dialog = new Form { Text = EpiString.GetString("FiscalYrSearch"), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
+            using (Form dialog = new Form { Text = EpiString.GetString("FiscalYrSearch"), StartPosition = FormStartPosition.CenterScreen, ClientSize = new System.Drawing.Size(360, 240), MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false })
             {
                 ListView list = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false };
                 foreach (DataColumn column in FiscalYrSearchList.FiscalYrList.Columns)

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinStatusBar
@@ -54,7 +55,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 
     public class UltraStatusPanel
     {
-        internal readonly ToolStripStatusLabel Label = new ToolStripStatusLabel();
+        internal readonly ToolStripStatusLabel Label = new ToolStripStatusLabel { TextAlign = ContentAlignment.MiddleLeft };
 
         public string Key { get; set; }
         public PanelStyle Style { get; set; }
