@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
+using Erp.Adapters;
 using Ice.Common;
 using Ice.Lib.Framework;
 using Ice.UI.FormFunctions;
@@ -32,6 +33,11 @@ namespace CopyBudget.Tests
             Assert.Equal("2024", s.Control<TextBox>("numTargetFiscalYr").Text);
             Assert.Equal("OLD", s.Control<ComboBox>("cmbBudgetCode").SelectedValue);
             Assert.Throws<BusinessObjectException>(() => s.Trans.GetParamsFromAgent("AGENT1", 5, 3));
+
+            var adapter = new CopyBudgetProcAdapter(s.Launch);
+            adapter.BOConnect();
+            adapter.GetParamsFromAgent("AGENT1", 5, 2);
+            Assert.Equal("OLD", adapter.ProcData.CopyBudgetProcParam.Rows[0]["SourceBudgetCode"]);
         });
 
         [Fact]

@@ -138,7 +138,7 @@ namespace Erp.Adapters
 				//make our call to the BO
 				var returnObj = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
 
-				if(procData.CopyBudgetProcParam.Count > 0)
+				if(returnObj.CopyBudgetProcParam.Count > 0)
 				{
 				procData.Clear();
 

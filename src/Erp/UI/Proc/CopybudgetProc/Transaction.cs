@@ -235,16 +235,22 @@ namespace Erp.UI.Proc.CopybudgetProc
             searchOptions.PreLoadSearchFilter = "FiscalCalendarID = '" + (fiscalCalID ?? string.Empty).Replace("'", "''") + "'";
 
             this.PushStatusText(Ice.Lib.Framework.EpiString.GetString("retrievingData"), true);
-            if (fiscalYrSearchAdapter.InvokeSearch(searchOptions) == System.Windows.Forms.DialogResult.OK)
+            try
             {
-                if (fiscalYrSearchAdapter.FiscalYrSearchList.FiscalYrList.Count > 0)
+                if (fiscalYrSearchAdapter.InvokeSearch(searchOptions) == System.Windows.Forms.DialogResult.OK)
                 {
-                    fiscalYear = int.Parse(fiscalYrSearchAdapter.FiscalYrSearchList.FiscalYrList.Rows[0]["FiscalYear"].ToString());
-                    fiscalYearSuffix = fiscalYrSearchAdapter.FiscalYrSearchList.FiscalYrList.Rows[0]["FiscalYearSuffix"].ToString();
+                    if (fiscalYrSearchAdapter.FiscalYrSearchList.FiscalYrList.Count > 0)
+                    {
+                        fiscalYear = int.Parse(fiscalYrSearchAdapter.FiscalYrSearchList.FiscalYrList.Rows[0]["FiscalYear"].ToString());
+                        fiscalYearSuffix = fiscalYrSearchAdapter.FiscalYrSearchList.FiscalYrList.Rows[0]["FiscalYearSuffix"].ToString();
+                    }
                 }
             }
-            this.PopStatus();
-            fiscalYrSearchAdapter.Dispose();
+            finally
+            {
+                this.PopStatus();
+                fiscalYrSearchAdapter.Dispose();
+            }
         }
 
         /// <summary>
