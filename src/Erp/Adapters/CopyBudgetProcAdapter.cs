@@ -129,14 +129,14 @@ namespace Erp.Adapters
 		/// <summary>
 		/// Executes the GetParamsFromAgent on the procedure bo.
 		/// </summary>
-		public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+		public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
 			bool rtnValue = true;
 
 			try
 			{
 				//make our call to the BO
-				var returnObj = procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+				var returnObj = procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 
 				if(returnObj.CopyBudgetProcParam.Count > 0)
 				{
@@ -198,14 +198,14 @@ namespace Erp.Adapters
 		/// <summary>
 		/// Executes the SubmitToAgent on the procedure bo.
 		/// </summary>
-		public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+		public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
 			bool rtnValue = true;
 
 			try
 			{
 				// This program name string is the same one SaveProcessTask passes.
-				procBO.SubmitToAgent(procData,  agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.CopyBudgetProc");
+				procBO.SubmitToAgent(procData,  agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.CopyBudgetProc");
 			}
 			catch (Exception)
 			{

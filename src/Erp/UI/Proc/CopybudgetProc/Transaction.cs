@@ -139,13 +139,13 @@ namespace Erp.UI.Proc.CopybudgetProc
 		/// <summary>
 		/// For the SubmitToAgent button.
 		/// </summary>
-		protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+		protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
 			// Sets the flag and then rethrows, so the caller still receives the original
 			// exception.
 			try
 			{
-				adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+				adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
 			}
 			catch (Exception)
 			{
@@ -154,9 +154,9 @@ namespace Erp.UI.Proc.CopybudgetProc
 			}
 		}
 
-		protected override void adapterGetParamsFromAgent (string agentID, long angetSchedNum, int agentTaskNum)
+		protected override void adapterGetParamsFromAgent (string agentID, long agentSchedNum, int agentTaskNum)
 		{
-			adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+			adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 		}
 
         public override void Dispose(bool disposing)
