@@ -75,8 +75,7 @@ namespace Erp.Adapters
 				//creating the BO
 				if (sender != null && sender.GetType().GetInterface("ILaunch") != null && (sender as Ice.Lib.Framework.ILaunch).Session != null)
 				{
-					Ice.Core.Session tempVar = (Ice.Core.Session)(sender as Ice.Lib.Framework.ILaunch).Session;
-					procBO = Ice.Lib.Framework.WCFServiceSupport.CreateImpl<CopyBudgetProcImpl>(tempVar, ImplBase<CopyBudgetProcSvcContract>.UriPath);
+					procBO = Ice.Lib.Framework.WCFServiceSupport.CreateImpl<CopyBudgetProcImpl>((Ice.Core.Session)(sender as Ice.Lib.Framework.ILaunch).Session, ImplBase<CopyBudgetProcSvcContract>.UriPath);
 				}
 				else
 				{

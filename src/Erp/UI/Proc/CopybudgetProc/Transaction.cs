@@ -193,10 +193,7 @@ namespace Erp.UI.Proc.CopybudgetProc
 		/// </summary>
 		protected override bool adapterGetNewParameters()
 		{
-			bool rtnValue = true;
-			rtnValue = adapter.GetNewParameters();
-
-			return rtnValue;
+			return adapter.GetNewParameters();
 		}
 
 		/// <summary>
